@@ -109,20 +109,20 @@ public class Player : MonoBehaviour
 	
 	void OnCollisionExit2D(Collision2D coll)
 	{
-		if (coll.gameObject.layer == 8)
+		if (coll.gameObject.layer == 8 && obliquely > 0)
 		{
 			obliquely--;
 		}
 		
-		if (coll.gameObject.layer == 9)
+		if (coll.gameObject.layer == 9 && ground > 0)
 		{
 			ground--;
 		}
 	}
 	
 	/// <summary>
-	/// Marks the player airborne and clears contacts, so a later collider exit can make counts
-	/// negative.
+	/// Marks the player airborne and clears contacts; a later exit from a collider touched before
+	/// leaves the counts at zero.
 	/// </summary>
 	public void Jump()
 	{
