@@ -77,6 +77,7 @@ public class Menu : MonoBehaviour
 		
 		// A timeScale of 0.5 is the line between paused and running; else if keeps one Escape
 		// press from pausing and resuming together.
+		// Like Continue, Escape resumes only once a game runs.
 		if (Input.GetKeyDown(KeyCode.Escape) && Time.timeScale >= 0.5f)
 		{
 			Time.timeScale = 0;
@@ -86,7 +87,7 @@ public class Menu : MonoBehaviour
 			NarrativeText.instance.gameObject.SetActive(false);
 		}
 		else
-		if (Input.GetKeyDown(KeyCode.Escape) && Time.timeScale <= 0.5f)
+		if (Input.GetKeyDown(KeyCode.Escape) && Time.timeScale <= 0.5f && continueActive)
 		{
 			Time.timeScale = 1;
 			Player.instance.gameObject.SetActive(true);
